@@ -60,6 +60,7 @@ public class Enemys : MonoBehaviour
     }
     public void CAIHUAZEI()
     {
+        PlayerPrefs.SetInt("TCaiHuaZei", PlayerPrefs.GetInt("TCaiHuaZei") + 1);
         tempSP = PlayerPrefs.GetInt("StudyPoint");
         tempSP = tempSP + 50;
         PlayerPrefs.SetInt("StudyPoint", tempSP);

@@ -245,7 +245,7 @@ public class Shaolin: MonoBehaviour
 
             else if (tempStudypoint < 20)
             {
-                GameObject.Find("ShaolinWugongNotice").GetComponent<Text>().text = "!!!!!你的<color=red>经验不足20点</color>，无法修炼拈花指!!!!!!";
+                GameObject.Find("ShaolinWugongNotice").GetComponent<Text>().text = "!!!!!你的<color=red>经验不足20点</color>，无法修炼烧火棍!!!!!!";
             }
         }
     }
@@ -299,7 +299,7 @@ public class Shaolin: MonoBehaviour
         if (leveli < 100)
         {
 
-            GameObject.Find("ShaolinWugongNotice").GetComponent<Text>().text = "!!你的达摩杖还未到<color=red>60级</color>，无法修炼绝技：大通流星步!!";
+            GameObject.Find("ShaolinWugongNotice").GetComponent<Text>().text = "!!你的达摩杖还未到<color=red>100级</color>，无法修炼绝技：大通流星步!!";
         }
 
         else if (leveli >= 100)
@@ -324,7 +324,7 @@ public class Shaolin: MonoBehaviour
 
             else if (tempStudypoint < 5000)
             {
-                GameObject.Find("ShaolinWugongNotice").GetComponent<Text>().text = "!!!!!你的<color=red>经验不足20点</color>，无法修炼绝技：大通流星步!!!!!!";
+                GameObject.Find("ShaolinWugongNotice").GetComponent<Text>().text = "!!!!!你的<color=red>经验不足5000点</color>，无法修炼绝技：大通流星步!!!!!!";
             }
         }
     }

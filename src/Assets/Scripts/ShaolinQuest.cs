@@ -49,7 +49,7 @@ public class ShaolinQuest : MonoBehaviour
     }
     public void movebackCaihuazei()
     {
-        GameObject.Find("caihuazeiPanel").transform.localPosition = new Vector3(-2076f, 0f, 0f);
+        GameObject.Find("CHZPanel").transform.localPosition = new Vector3(-2076f, 0f, 0f);
     }
     public void movebackEnemyPanel()
     {
