@@ -86,4 +86,15 @@ public class ShaolinTests : Play
         Assert.Equal("经验：5", Text("XuexiDian"));
         Assert.Equal("金钱：7", Text("WulinGold"));
     }
+
+    [Fact]
+    public void MasterPujiSpeaksDifferentlyOnceTheBanditBossIsBeaten()
+    {
+        ShaolinTalk t = Add<ShaolinTalk>();
+        t.PujiTalk();
+        Assert.StartsWith("佛本无相", Text("ShaolinTalkDialog"));
+        Add<KillShanzei>().ShanzeiBossKill();
+        t.PujiTalk();
+        Assert.StartsWith("观自在菩萨", Text("ShaolinTalkDialog"));
+    }
 }
