@@ -39,7 +39,7 @@ public class SectTests : Play
     }
 
     [Fact]
-    public void EmeiChargesNineGoldATryAndItsLastSkillEndsTheGame()
+    public void EmeiChargesNineGoldALevelAndItsLastSkillEndsTheGame()
     {
         EmeiWG e = Add<EmeiWG>();
         e.EMQianzhiKey = "TaizuCQ";
@@ -48,10 +48,11 @@ public class SectTests : Play
         Set("WulinGold", 10);
         e.EMwugong();
         Assert.Contains("经验不足2点", Text("EMWugongNotice"));
-        Assert.Equal(1, Pref("WulinGold"));
+        Assert.Equal(10, Pref("WulinGold"));
+        Set("WulinGold", 8);
         e.EMwugong();
         Assert.Contains("金钱不足9两", Text("EMWugongNotice"));
-        Assert.Equal(1, Pref("WulinGold"));
+        Assert.Equal(8, Pref("WulinGold"));
 
         GameObject.Find("EndingPanel").transform.localPosition = new Vector3(-2058, 0, 0);
         e.endingtest();
@@ -66,7 +67,7 @@ public class SectTests : Play
     }
 
     [Fact]
-    public void HuashanTakesFiveGoldAndNeedsAGoldOre()
+    public void HuashanTakesFiveGoldForALevelAndNeedsAGoldOre()
     {
         Huashan h = Add<Huashan>();
         h.HSQianzhiKey = "TaizuCQ";
@@ -81,6 +82,10 @@ public class SectTests : Play
         Assert.Contains("金矿不足1个", Text("HSWugongNotice"));
         Assert.Equal(0, Pref("Zhixuanjing"));
         Set("WLJinkuang", 1);
+        h.HSqianzhiLevel = 1;
+        h.HSwugong();
+        Assert.Equal(5, Pref("WulinGold"));
+        h.HSqianzhiLevel = 0;
         h.HSwugong();
         Assert.Equal(1, Pref("Zhixuanjing"));
         Assert.Equal(0, Pref("WulinGold"));
@@ -88,7 +93,7 @@ public class SectTests : Play
     }
 
     [Fact]
-    public void QuanzhenjiaoNeedsAnIronOre()
+    public void QuanzhenjiaoTakesAnIronOre()
     {
         Quanzhenjiao q = Add<Quanzhenjiao>();
         q.QZQianzhiKey = "TaizuCQ";
@@ -98,6 +103,7 @@ public class SectTests : Play
         Set("WLTiekuang", 1);
         q.QZwugong();
         Assert.Equal(1, Pref("QZSkill"));
+        Assert.Equal(0, Pref("WLTiekuang"));
     }
 
     [Fact]

@@ -34,6 +34,9 @@ public class EmeiWG : MonoBehaviour
                     tempStudypoint = tempStudypoint - EMexpNeed;
                     PlayerPrefs.SetInt("StudyPoint", tempStudypoint);
                     GameObject.Find("EMWugongNotice").GetComponent<Text>().text = "你正在修炼<color=orange>" + EMXuexiWG + " </color>\n消耗" + EMexpNeed + "点经验\n" + EMXuexiWG + "等级:" + leveli;
+                    tempgold = tempgold - 9;
+                    PlayerPrefs.SetInt("WulinGold", tempgold);
+                    GameObject.Find("WulinGold").GetComponent<Text>().text = "金钱：" + tempgold + "两";
                    
                     
                 }
@@ -42,9 +45,6 @@ public class EmeiWG : MonoBehaviour
                     GameObject.Find("EMWugongNotice").GetComponent<Text>().text = "!!!!!你的<color=red>经验不足" + EMexpNeed + "点</color>，无法修炼" + EMXuexiWG + "!!!!!!";
                 }
             }
-            tempgold = tempgold - 9;
-            PlayerPrefs.SetInt("WulinGold", tempgold);
-            GameObject.Find("WulinGold").GetComponent<Text>().text = "金钱：" + tempgold + "两";
         }
         else if (tempgold < 9)
         {

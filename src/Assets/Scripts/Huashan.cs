@@ -51,6 +51,9 @@ public class Huashan : MonoBehaviour
 
                         GameObject.Find("HSWugongNotice").GetComponent<Text>().text = "你正在修炼<color=orange>" + HSXuexiWG + " </color>\n消耗" + HSexpNeed + "点经验\n" + HSXuexiWG + "等级:" + leveli;
 
+                        tempgold -= 5;
+                        PlayerPrefs.SetInt("WulinGold", tempgold);
+                        GameObject.Find("WulinGold").GetComponent<Text>().text = "金钱：" + tempgold + "两";
                     }
 
                     else if (tempStudypoint < HSexpNeed)
@@ -58,10 +61,6 @@ public class Huashan : MonoBehaviour
                         GameObject.Find("HSWugongNotice").GetComponent<Text>().text = "!!!!!你的<color=red>经验不足" + HSexpNeed + "点</color>，无法修炼" + HSXuexiWG + "!!!!!!";
                     }
                 }
-
-                tempgold -= 5;
-                PlayerPrefs.SetInt("WulinGold", tempgold);
-                GameObject.Find("WulinGold").GetComponent<Text>().text = "金钱：" + tempgold + "两";
             }
             else if (tempkuang < 1)
             {

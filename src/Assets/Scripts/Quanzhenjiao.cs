@@ -43,6 +43,9 @@ public class Quanzhenjiao : MonoBehaviour
                     tempStudypoint = tempStudypoint - QZexpNeed;
                     PlayerPrefs.SetInt("StudyPoint", tempStudypoint);
 
+                    tempkuang = tempkuang - 1;
+                    PlayerPrefs.SetInt("WLTiekuang", tempkuang);
+
                     GameObject.Find("QZWugongNotice").GetComponent<Text>().text = "你正在修炼<color=orange>" + QZXuexiWG + " </color>\n消耗" + QZexpNeed + "点经验\n" + QZXuexiWG + "等级:" + leveli;
                 }
 
