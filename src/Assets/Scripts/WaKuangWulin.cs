@@ -1,4 +1,8 @@
-public class WaKuangWulin : UnityEngine.MonoBehaviour {
+using System.Collections;
+using UnityEngine;
+using UnityEngine.UI;
+
+public class WaKuangWulin : MonoBehaviour {
     private int tempTiekuang;
     private int tempTongkuang;
     private int tempYinkuang;
@@ -12,198 +16,197 @@ public class WaKuangWulin : UnityEngine.MonoBehaviour {
     private int feishiselli;
     private int tempGold;
     public void showKuangshi() {
-        this.tempTiekuang = UnityEngine.PlayerPrefs.GetInt("WLTiekuang");
-        this.tempTongkuang = UnityEngine.PlayerPrefs.GetInt("WLTongkuang");
-        this.tempYinkuang = UnityEngine.PlayerPrefs.GetInt("WLYinkuang");
-        this.tempJinkuang = UnityEngine.PlayerPrefs.GetInt("WLJinkuang");
-        this.tempFeishi = UnityEngine.PlayerPrefs.GetInt("WLFeishi");
-        ((UnityEngine.Component)this.transform.Find("tiekuangshiShuliang")).GetComponent<UnityEngine.UI.Text>().text = "铁矿总数： " + this.tempTiekuang.ToString();
-        ((UnityEngine.Component)this.transform.Find("tongkuangshiShuliang")).GetComponent<UnityEngine.UI.Text>().text = "铜矿总数： " + this.tempTongkuang.ToString();
-        ((UnityEngine.Component)this.transform.Find("yinkuangshiShuliang")).GetComponent<UnityEngine.UI.Text>().text = "银矿总数： " + this.tempYinkuang.ToString();
-        ((UnityEngine.Component)this.transform.Find("jinkuangshiShuliang")).GetComponent<UnityEngine.UI.Text>().text = "金矿总数： " + this.tempJinkuang.ToString();
-        ((UnityEngine.Component)this.transform.Find("feishiShuliang")).GetComponent<UnityEngine.UI.Text>().text = "废石总数： " + this.tempFeishi.ToString();
+        tempTiekuang = PlayerPrefs.GetInt("WLTiekuang");
+        tempTongkuang = PlayerPrefs.GetInt("WLTongkuang");
+        tempYinkuang = PlayerPrefs.GetInt("WLYinkuang");
+        tempJinkuang = PlayerPrefs.GetInt("WLJinkuang");
+        tempFeishi = PlayerPrefs.GetInt("WLFeishi");
+        transform.Find("tiekuangshiShuliang").GetComponent<Text>().text = "铁矿总数： " + tempTiekuang.ToString();
+        transform.Find("tongkuangshiShuliang").GetComponent<Text>().text = "铜矿总数： " + tempTongkuang.ToString();
+        transform.Find("yinkuangshiShuliang").GetComponent<Text>().text = "银矿总数： " + tempYinkuang.ToString();
+        transform.Find("jinkuangshiShuliang").GetComponent<Text>().text = "金矿总数： " + tempJinkuang.ToString();
+        transform.Find("feishiShuliang").GetComponent<Text>().text = "废石总数： " + tempFeishi.ToString();
     }
     public void waTiekuang() {
-        ((UnityEngine.Behaviour)this.gameObject.GetComponent<UnityEngine.UI.Button>()).enabled = false;
-        ((UnityEngine.Component)this.transform.Find("TiekuangText")).GetComponent<UnityEngine.UI.Text>().text = "挖铁矿中……";
-        this.StartCoroutine(this.resetBTN(2f));
-        this.StartCoroutine(this.tiekuangDots1(1f));
-        this.StartCoroutine(this.tiekuangDone(2f));
+        gameObject.GetComponent<Button>().enabled = false;
+        transform.Find("TiekuangText").GetComponent<Text>().text = "挖铁矿中……";
+        StartCoroutine(resetBTN(2f));
+        StartCoroutine(tiekuangDots1(1f));
+        StartCoroutine(tiekuangDone(2f));
     }
     public void waTongkuang() {
-        ((UnityEngine.Behaviour)this.gameObject.GetComponent<UnityEngine.UI.Button>()).enabled = false;
-        ((UnityEngine.Component)this.transform.Find("TongkuangText")).GetComponent<UnityEngine.UI.Text>().text = "挖铜矿中………";
-        this.StartCoroutine(this.tongkuangDots2(1f));
-        this.StartCoroutine(this.tongkuangDots1(2f));
-        this.StartCoroutine(this.tongkuangDone(3f));
-        this.StartCoroutine(this.resetBTN(3f));
+        gameObject.GetComponent<Button>().enabled = false;
+        transform.Find("TongkuangText").GetComponent<Text>().text = "挖铜矿中………";
+        StartCoroutine(tongkuangDots2(1f));
+        StartCoroutine(tongkuangDots1(2f));
+        StartCoroutine(tongkuangDone(3f));
+        StartCoroutine(resetBTN(3f));
     }
     public void waYinkuang() {
-        ((UnityEngine.Behaviour)this.gameObject.GetComponent<UnityEngine.UI.Button>()).enabled = false;
-        ((UnityEngine.Component)this.transform.Find("YinkuangText")).GetComponent<UnityEngine.UI.Text>().text = "挖银矿中…………";
-        this.StartCoroutine(this.yinkuangDots3(1f));
-        this.StartCoroutine(this.yinkuangDots2(2f));
-        this.StartCoroutine(this.yinkuangDots1(3f));
-        this.StartCoroutine(this.yinkuangDone(4f));
-        this.StartCoroutine(this.resetBTN(4f));
+        gameObject.GetComponent<Button>().enabled = false;
+        transform.Find("YinkuangText").GetComponent<Text>().text = "挖银矿中…………";
+        StartCoroutine(yinkuangDots3(1f));
+        StartCoroutine(yinkuangDots2(2f));
+        StartCoroutine(yinkuangDots1(3f));
+        StartCoroutine(yinkuangDone(4f));
+        StartCoroutine(resetBTN(4f));
     }
     public void waJinkuang() {
-        ((UnityEngine.Behaviour)this.gameObject.GetComponent<UnityEngine.UI.Button>()).enabled = false;
-        ((UnityEngine.Component)this.transform.Find("JinkuangText")).GetComponent<UnityEngine.UI.Text>().text = "挖金矿中……………";
-        this.StartCoroutine(this.resetBTN(5f));
-        this.StartCoroutine(this.jinkuangDots4(1f));
-        this.StartCoroutine(this.jinkuangDots3(2f));
-        this.StartCoroutine(this.jinkuangDots2(3f));
-        this.StartCoroutine(this.jinkuangDots1(4f));
-        this.StartCoroutine(this.jinkuangDone(5f));
+        gameObject.GetComponent<Button>().enabled = false;
+        transform.Find("JinkuangText").GetComponent<Text>().text = "挖金矿中……………";
+        StartCoroutine(resetBTN(5f));
+        StartCoroutine(jinkuangDots4(1f));
+        StartCoroutine(jinkuangDots3(2f));
+        StartCoroutine(jinkuangDots2(3f));
+        StartCoroutine(jinkuangDots1(4f));
+        StartCoroutine(jinkuangDone(5f));
     }
-    private System.Collections.IEnumerator resetBTN(float m) {
-        yield return new UnityEngine.WaitForSeconds(m);
-        ((UnityEngine.Behaviour)this.gameObject.GetComponent<UnityEngine.UI.Button>()).enabled = true;
+    private IEnumerator resetBTN(float m) {
+        yield return new WaitForSeconds(m);
+        gameObject.GetComponent<Button>().enabled = true;
     }
     public void showKuangcang() {
-        this.tempTiekuang = UnityEngine.PlayerPrefs.GetInt("WLTiekuang");
-        this.tempTongkuang = UnityEngine.PlayerPrefs.GetInt("WLTongkuang");
-        this.tempYinkuang = UnityEngine.PlayerPrefs.GetInt("WLYinkuang");
-        this.tempJinkuang = UnityEngine.PlayerPrefs.GetInt("WLJinkuang");
-        this.tempFeishi = UnityEngine.PlayerPrefs.GetInt("WLFeishi");
-        ((UnityEngine.Component)this.transform.Find("tiekuangshiShuliang")).GetComponent<UnityEngine.UI.Text>().text = "铁矿总数： " + this.tempTiekuang.ToString();
-        ((UnityEngine.Component)this.transform.Find("tongkuangshiShuliang")).GetComponent<UnityEngine.UI.Text>().text = "铜矿总数： " + this.tempTongkuang.ToString();
-        ((UnityEngine.Component)this.transform.Find("yinkuangshiShuliang")).GetComponent<UnityEngine.UI.Text>().text = "银矿总数： " + this.tempYinkuang.ToString();
-        ((UnityEngine.Component)this.transform.Find("jinkuangshiShuliang")).GetComponent<UnityEngine.UI.Text>().text = "金矿总数： " + this.tempJinkuang.ToString();
-        ((UnityEngine.Component)this.transform.Find("feishiShuliang")).GetComponent<UnityEngine.UI.Text>().text = "废石总数： " + this.tempFeishi.ToString();
+        tempTiekuang = PlayerPrefs.GetInt("WLTiekuang");
+        tempTongkuang = PlayerPrefs.GetInt("WLTongkuang");
+        tempYinkuang = PlayerPrefs.GetInt("WLYinkuang");
+        tempJinkuang = PlayerPrefs.GetInt("WLJinkuang");
+        tempFeishi = PlayerPrefs.GetInt("WLFeishi");
+        transform.Find("tiekuangshiShuliang").GetComponent<Text>().text = "铁矿总数： " + tempTiekuang.ToString();
+        transform.Find("tongkuangshiShuliang").GetComponent<Text>().text = "铜矿总数： " + tempTongkuang.ToString();
+        transform.Find("yinkuangshiShuliang").GetComponent<Text>().text = "银矿总数： " + tempYinkuang.ToString();
+        transform.Find("jinkuangshiShuliang").GetComponent<Text>().text = "金矿总数： " + tempJinkuang.ToString();
+        transform.Find("feishiShuliang").GetComponent<Text>().text = "废石总数： " + tempFeishi.ToString();
     }
     public void getTiekuang() {
-        this.tieI = UnityEngine.Random.Range(0, 100);
-        if (this.tieI < 50) {
-            ((UnityEngine.Component)this.transform.Find("tieshaResult")).GetComponent<UnityEngine.UI.Text>().text = "你获得铁矿石 +1";
-            this.tempTiekuang = UnityEngine.PlayerPrefs.GetInt("WLTiekuang");
-            this.tempTiekuang++;
-            UnityEngine.PlayerPrefs.SetInt("WLTiekuang", this.tempTiekuang);
-            ((UnityEngine.Component)this.transform.Find("tiekuangshiShuliang")).GetComponent<UnityEngine.UI.Text>().text = "铁矿总数：" + this.tempTiekuang.ToString();
+        tieI = Random.Range(0, 100);
+        if (tieI < 50) {
+            transform.Find("tieshaResult").GetComponent<Text>().text = "你获得铁矿石 +1";
+            tempTiekuang = PlayerPrefs.GetInt("WLTiekuang");
+            tempTiekuang++;
+            PlayerPrefs.SetInt("WLTiekuang", tempTiekuang);
+            transform.Find("tiekuangshiShuliang").GetComponent<Text>().text = "铁矿总数：" + tempTiekuang.ToString();
         }
         else {
-            this.feishiI = UnityEngine.PlayerPrefs.GetInt("WLFeishi");
-            this.feishiI++;
-            UnityEngine.PlayerPrefs.SetInt("WLFeishi", this.feishiI);
-            ((UnityEngine.Component)this.transform.Find("tieshaResult")).GetComponent<UnityEngine.UI.Text>().text = "你获得废石+1（废石可贩卖银两）";
-            ((UnityEngine.Component)this.transform.Find("feishiShuliang")).GetComponent<UnityEngine.UI.Text>().text = "废石总数：" + this.feishiI.ToString();
+            feishiI = PlayerPrefs.GetInt("WLFeishi");
+            feishiI++;
+            PlayerPrefs.SetInt("WLFeishi", feishiI);
+            transform.Find("tieshaResult").GetComponent<Text>().text = "你获得废石+1（废石可贩卖银两）";
+            transform.Find("feishiShuliang").GetComponent<Text>().text = "废石总数：" + feishiI.ToString();
         }
     }
     public void getTongkuang() {
-        this.tieI = UnityEngine.Random.Range(0, 100);
-        if (this.tieI < 40) {
-            ((UnityEngine.Component)this.transform.Find("tongshaResult")).GetComponent<UnityEngine.UI.Text>().text = "你获得铜矿石 +1";
-            this.tempTongkuang = UnityEngine.PlayerPrefs.GetInt("WLTongkuang");
-            this.tempTongkuang++;
-            UnityEngine.PlayerPrefs.SetInt("WLTongkuang", this.tempTongkuang);
-            ((UnityEngine.Component)this.transform.Find("tongkuangshiShuliang")).GetComponent<UnityEngine.UI.Text>().text = "铜矿总数：" + this.tempTongkuang.ToString();
+        tongI = Random.Range(0, 100);
+        if (tongI < 40) {
+            transform.Find("tongshaResult").GetComponent<Text>().text = "你获得铜矿石 +1";
+            tempTongkuang = PlayerPrefs.GetInt("WLTongkuang");
+            tempTongkuang++;
+            PlayerPrefs.SetInt("WLTongkuang", tempTongkuang);
+            transform.Find("tongkuangshiShuliang").GetComponent<Text>().text = "铜矿总数：" + tempTongkuang.ToString();
         }
         else {
-            this.feishiI = UnityEngine.PlayerPrefs.GetInt("WLFeishi");
-            this.feishiI++;
-            UnityEngine.PlayerPrefs.SetInt("WLFeishi", this.feishiI);
-            ((UnityEngine.Component)this.transform.Find("tongshaResult")).GetComponent<UnityEngine.UI.Text>().text = "你获得废石+1（废石可贩卖银两）";
-            ((UnityEngine.Component)this.transform.Find("feishiShuliang")).GetComponent<UnityEngine.UI.Text>().text = "废石总数：" + this.feishiI.ToString();
+            feishiI = PlayerPrefs.GetInt("WLFeishi");
+            feishiI++;
+            PlayerPrefs.SetInt("WLFeishi", feishiI);
+            transform.Find("tongshaResult").GetComponent<Text>().text = "你获得废石+1（废石可贩卖银两）";
+            transform.Find("feishiShuliang").GetComponent<Text>().text = "废石总数：" + feishiI.ToString();
         }
     }
     public void getYinkuang() {
-        this.tieI = UnityEngine.Random.Range(0, 100);
-        if (this.tieI < 30) {
-            ((UnityEngine.Component)this.transform.Find("yinshaResult")).GetComponent<UnityEngine.UI.Text>().text = "你获得银矿石 +1";
-            this.tempYinkuang = UnityEngine.PlayerPrefs.GetInt("WLYinkuang");
-            this.tempYinkuang++;
-            UnityEngine.PlayerPrefs.SetInt("WLYinkuang", this.tempYinkuang);
-            ((UnityEngine.Component)this.transform.Find("yinkuangshiShuliang")).GetComponent<UnityEngine.UI.Text>().text = "银矿总数：" + this.tempYinkuang.ToString();
+        yinI = Random.Range(0, 100);
+        if (yinI < 30) {
+            transform.Find("yinshaResult").GetComponent<Text>().text = "你获得银矿石 +1";
+            tempYinkuang = PlayerPrefs.GetInt("WLYinkuang");
+            tempYinkuang++;
+            PlayerPrefs.SetInt("WLYinkuang", tempYinkuang);
+            transform.Find("yinkuangshiShuliang").GetComponent<Text>().text = "银矿总数：" + tempYinkuang.ToString();
         }
         else {
-            this.feishiI = UnityEngine.PlayerPrefs.GetInt("WLFeishi");
-            this.feishiI++;
-            UnityEngine.PlayerPrefs.SetInt("WLFeishi", this.feishiI);
-            ((UnityEngine.Component)this.transform.Find("yinshaResult")).GetComponent<UnityEngine.UI.Text>().text = "你获得废石+1（废石可贩卖银两）";
-            ((UnityEngine.Component)this.transform.Find("feishiShuliang")).GetComponent<UnityEngine.UI.Text>().text = "废石总数：" + this.feishiI.ToString();
+            feishiI = PlayerPrefs.GetInt("WLFeishi");
+            feishiI++;
+            PlayerPrefs.SetInt("WLFeishi", feishiI);
+            transform.Find("yinshaResult").GetComponent<Text>().text = "你获得废石+1（废石可贩卖银两）";
+            transform.Find("feishiShuliang").GetComponent<Text>().text = "废石总数：" + feishiI.ToString();
         }
     }
     public void getJinkuang() {
-        this.tieI = UnityEngine.Random.Range(0, 100);
-        if (this.tieI < 10) {
-            ((UnityEngine.Component)this.transform.Find("jinshaResult")).GetComponent<UnityEngine.UI.Text>().text = "你获得金矿石 +1";
-            this.tempJinkuang = UnityEngine.PlayerPrefs.GetInt("WLJinkuang");
-            this.tempJinkuang++;
-            UnityEngine.PlayerPrefs.SetInt("WLJinkuang", this.tempJinkuang);
-            ((UnityEngine.Component)this.transform.Find("jinkuangshiShuliang")).GetComponent<UnityEngine.UI.Text>().text = "金矿总数：" + this.tempJinkuang.ToString();
+        jinI = Random.Range(0, 100);
+        if (jinI < 10) {
+            transform.Find("jinshaResult").GetComponent<Text>().text = "你获得金矿石 +1";
+            tempJinkuang = PlayerPrefs.GetInt("WLJinkuang");
+            tempJinkuang++;
+            PlayerPrefs.SetInt("WLJinkuang", tempJinkuang);
+            transform.Find("jinkuangshiShuliang").GetComponent<Text>().text = "金矿总数：" + tempJinkuang.ToString();
         }
         else {
-            this.feishiI = UnityEngine.PlayerPrefs.GetInt("WLFeishi");
-            this.feishiI++;
-            UnityEngine.PlayerPrefs.SetInt("WLFeishi", this.feishiI);
-            ((UnityEngine.Component)this.transform.Find("jinshaResult")).GetComponent<UnityEngine.UI.Text>().text = "你获得废石+1（废石可贩卖银两）";
-            ((UnityEngine.Component)this.transform.Find("feishiShuliang")).GetComponent<UnityEngine.UI.Text>().text = "废石总数：" + this.feishiI.ToString();
+            feishiI = PlayerPrefs.GetInt("WLFeishi");
+            feishiI++;
+            PlayerPrefs.SetInt("WLFeishi", feishiI);
+            transform.Find("jinshaResult").GetComponent<Text>().text = "你获得废石+1（废石可贩卖银两）";
+            transform.Find("feishiShuliang").GetComponent<Text>().text = "废石总数：" + feishiI.ToString();
         }
     }
     public void sellFeishi() {
-        this.feishiselli = UnityEngine.PlayerPrefs.GetInt("WLFeishi");
-        this.tempGold = UnityEngine.PlayerPrefs.GetInt("WulinGold");
-        this.tempGold += this.feishiselli;
-        UnityEngine.PlayerPrefs.SetInt("WLFeishi", 0);
-        UnityEngine.PlayerPrefs.SetInt("WulinGold", this.tempGold);
-        UnityEngine.GameObject.Find("WulinGold").GetComponent<UnityEngine.UI.Text>().text = "金钱：" + this.tempGold + "两";
+        feishiselli = PlayerPrefs.GetInt("WLFeishi");
+        tempGold = PlayerPrefs.GetInt("WulinGold");
+        tempGold += feishiselli;
+        PlayerPrefs.SetInt("WLFeishi", 0);
+        PlayerPrefs.SetInt("WulinGold", tempGold);
+        GameObject.Find("WulinGold").GetComponent<Text>().text = "金钱：" + tempGold + "两";
     }
-    public WaKuangWulin() { }
-    private System.Collections.IEnumerator tiekuangDots1(float t) {
-        yield return new UnityEngine.WaitForSeconds(t);
-        ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("TiekuangText")).GetComponent<UnityEngine.UI.Text>().text = "挖铁矿中…";
+    private IEnumerator tiekuangDots1(float t) {
+        yield return new WaitForSeconds(t);
+        transform.Find("TiekuangText").GetComponent<Text>().text = "挖铁矿中…";
     }
-    private System.Collections.IEnumerator tiekuangDone(float t) {
-        yield return new UnityEngine.WaitForSeconds(t);
-        ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("TiekuangText")).GetComponent<UnityEngine.UI.Text>().text = "铁矿";
+    private IEnumerator tiekuangDone(float t) {
+        yield return new WaitForSeconds(t);
+        transform.Find("TiekuangText").GetComponent<Text>().text = "铁矿";
     }
-    private System.Collections.IEnumerator tongkuangDots2(float t) {
-        yield return new UnityEngine.WaitForSeconds(t);
-        ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("TongkuangText")).GetComponent<UnityEngine.UI.Text>().text = "挖铜矿中……";
+    private IEnumerator tongkuangDots2(float t) {
+        yield return new WaitForSeconds(t);
+        transform.Find("TongkuangText").GetComponent<Text>().text = "挖铜矿中……";
     }
-    private System.Collections.IEnumerator tongkuangDots1(float t) {
-        yield return new UnityEngine.WaitForSeconds(t);
-        ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("TongkuangText")).GetComponent<UnityEngine.UI.Text>().text = "挖铜矿中…";
+    private IEnumerator tongkuangDots1(float t) {
+        yield return new WaitForSeconds(t);
+        transform.Find("TongkuangText").GetComponent<Text>().text = "挖铜矿中…";
     }
-    private System.Collections.IEnumerator tongkuangDone(float t) {
-        yield return new UnityEngine.WaitForSeconds(t);
-        ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("TongkuangText")).GetComponent<UnityEngine.UI.Text>().text = "铜矿";
+    private IEnumerator tongkuangDone(float t) {
+        yield return new WaitForSeconds(t);
+        transform.Find("TongkuangText").GetComponent<Text>().text = "铜矿";
     }
-    private System.Collections.IEnumerator yinkuangDots3(float t) {
-        yield return new UnityEngine.WaitForSeconds(t);
-        ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("YinkuangText")).GetComponent<UnityEngine.UI.Text>().text = "挖银矿中………";
+    private IEnumerator yinkuangDots3(float t) {
+        yield return new WaitForSeconds(t);
+        transform.Find("YinkuangText").GetComponent<Text>().text = "挖银矿中………";
     }
-    private System.Collections.IEnumerator yinkuangDots2(float t) {
-        yield return new UnityEngine.WaitForSeconds(t);
-        ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("YinkuangText")).GetComponent<UnityEngine.UI.Text>().text = "挖银矿中……";
+    private IEnumerator yinkuangDots2(float t) {
+        yield return new WaitForSeconds(t);
+        transform.Find("YinkuangText").GetComponent<Text>().text = "挖银矿中……";
     }
-    private System.Collections.IEnumerator yinkuangDots1(float t) {
-        yield return new UnityEngine.WaitForSeconds(t);
-        ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("YinkuangText")).GetComponent<UnityEngine.UI.Text>().text = "挖银矿中…";
+    private IEnumerator yinkuangDots1(float t) {
+        yield return new WaitForSeconds(t);
+        transform.Find("YinkuangText").GetComponent<Text>().text = "挖银矿中…";
     }
-    private System.Collections.IEnumerator yinkuangDone(float t) {
-        yield return new UnityEngine.WaitForSeconds(t);
-        ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("YinkuangText")).GetComponent<UnityEngine.UI.Text>().text = "银矿";
+    private IEnumerator yinkuangDone(float t) {
+        yield return new WaitForSeconds(t);
+        transform.Find("YinkuangText").GetComponent<Text>().text = "银矿";
     }
-    private System.Collections.IEnumerator jinkuangDots4(float t) {
-        yield return new UnityEngine.WaitForSeconds(t);
-        ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("JinkuangText")).GetComponent<UnityEngine.UI.Text>().text = "挖金矿中…………";
+    private IEnumerator jinkuangDots4(float t) {
+        yield return new WaitForSeconds(t);
+        transform.Find("JinkuangText").GetComponent<Text>().text = "挖金矿中…………";
     }
-    private System.Collections.IEnumerator jinkuangDots3(float t) {
-        yield return new UnityEngine.WaitForSeconds(t);
-        ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("JinkuangText")).GetComponent<UnityEngine.UI.Text>().text = "挖金矿中………";
+    private IEnumerator jinkuangDots3(float t) {
+        yield return new WaitForSeconds(t);
+        transform.Find("JinkuangText").GetComponent<Text>().text = "挖金矿中………";
     }
-    private System.Collections.IEnumerator jinkuangDots2(float t) {
-        yield return new UnityEngine.WaitForSeconds(t);
-        ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("JinkuangText")).GetComponent<UnityEngine.UI.Text>().text = "挖金矿中……";
+    private IEnumerator jinkuangDots2(float t) {
+        yield return new WaitForSeconds(t);
+        transform.Find("JinkuangText").GetComponent<Text>().text = "挖金矿中……";
     }
-    private System.Collections.IEnumerator jinkuangDots1(float t) {
-        yield return new UnityEngine.WaitForSeconds(t);
-        ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("JinkuangText")).GetComponent<UnityEngine.UI.Text>().text = "挖金矿中…";
+    private IEnumerator jinkuangDots1(float t) {
+        yield return new WaitForSeconds(t);
+        transform.Find("JinkuangText").GetComponent<Text>().text = "挖金矿中…";
     }
-    private System.Collections.IEnumerator jinkuangDone(float t) {
-        yield return new UnityEngine.WaitForSeconds(t);
-        ((UnityEngine.Component)((UnityEngine.Component)this).transform.Find("JinkuangText")).GetComponent<UnityEngine.UI.Text>().text = "金矿";
+    private IEnumerator jinkuangDone(float t) {
+        yield return new WaitForSeconds(t);
+        transform.Find("JinkuangText").GetComponent<Text>().text = "金矿";
     }
 }
