@@ -1,7 +1,6 @@
 using DG.Tweening;
 using System.Collections;
 using System.Collections.Generic;
-using System.Runtime.CompilerServices;
 using UnityEngine;
 using UnityEngine.EventSystems;
 using UnityEngine.Events;
@@ -10,7 +9,7 @@ using UnityEngine.UI;
 public class ZhongYaocao : MonoBehaviour
 {
     private int temptiandi;
-    private int tepmtiandiInex;
+    private int tempTiandiIndex;
     private string tempZhongzi;
     private int tempZhongCaoyaoShuliang;
     private int cao1;
@@ -269,7 +268,7 @@ public class ZhongYaocao : MonoBehaviour
     }
     public void BoSaZhongzi(int t)
     {
-        tepmtiandiInex = PlayerPrefs.GetInt("TiandiIndex");
+        tempTiandiIndex = PlayerPrefs.GetInt("TiandiIndex");
         if (t == 1)
         {
             tempZhongzi = "<color=#00CA0D>" + "龙胆草" + "</color>";
@@ -421,84 +420,84 @@ public class ZhongYaocao : MonoBehaviour
             PlayerPrefs.SetInt("ZhongBTW", tempZhongCaoyaoShuliang);
         }
 
-        if (tepmtiandiInex == 1)
+        if (tempTiandiIndex == 1)
         {
             GameObject.Find("tiandi1TXT").GetComponent<Text>().text = tempZhongzi;
             GameObject.Find("ZhongZiPanel").transform.localPosition = new Vector3(-2083, 0, 0);
             GameObject.Find("YaoCaoIcon1").transform.localPosition = new Vector3(0, 180, 0);
 
         }
-        else if (tepmtiandiInex == 2)
+        else if (tempTiandiIndex == 2)
         {
             GameObject.Find("tiandi2TXT").GetComponent<Text>().text = tempZhongzi;
             GameObject.Find("ZhongZiPanel").transform.localPosition = new Vector3(-2083, 0, 0);
             GameObject.Find("YaoCaoIcon2").transform.localPosition = new Vector3(0, 180, 0);
 
         }
-        else if (tepmtiandiInex == 3)
+        else if (tempTiandiIndex == 3)
         {
             GameObject.Find("tiandi3TXT").GetComponent<Text>().text = tempZhongzi;
             GameObject.Find("ZhongZiPanel").transform.localPosition = new Vector3(-2083, 0, 0);
             GameObject.Find("YaoCaoIcon3").transform.localPosition = new Vector3(0, 180, 0);
 
         }
-        else if (tepmtiandiInex == 4)
+        else if (tempTiandiIndex == 4)
         {
             GameObject.Find("tiandi4TXT").GetComponent<Text>().text = tempZhongzi;
             GameObject.Find("ZhongZiPanel").transform.localPosition = new Vector3(-2083, 0, 0);
             GameObject.Find("YaoCaoIcon4").transform.localPosition = new Vector3(0, 180, 0);
 
         }
-        else if (tepmtiandiInex == 5)
+        else if (tempTiandiIndex == 5)
         {
             GameObject.Find("tiandi5TXT").GetComponent<Text>().text = tempZhongzi;
             GameObject.Find("ZhongZiPanel").transform.localPosition = new Vector3(-2083, 0, 0);
             GameObject.Find("YaoCaoIcon5").transform.localPosition = new Vector3(0, 180, 0);
 
         }
-        else if (tepmtiandiInex == 6)
+        else if (tempTiandiIndex == 6)
         {
             GameObject.Find("tiandi6TXT").GetComponent<Text>().text = tempZhongzi;
             GameObject.Find("ZhongZiPanel").transform.localPosition = new Vector3(-2083, 0, 0);
             GameObject.Find("YaoCaoIcon6").transform.localPosition = new Vector3(0, 180, 0);
 
         }
-        else if (tepmtiandiInex == 7)
+        else if (tempTiandiIndex == 7)
         {
             GameObject.Find("tiandi7TXT").GetComponent<Text>().text = tempZhongzi;
             GameObject.Find("ZhongZiPanel").transform.localPosition = new Vector3(-2083, 0, 0);
             GameObject.Find("YaoCaoIcon7").transform.localPosition = new Vector3(0, 180, 0);
 
         }
-        else if (tepmtiandiInex == 8)
+        else if (tempTiandiIndex == 8)
         {
             GameObject.Find("tiandi8TXT").GetComponent<Text>().text = tempZhongzi;
             GameObject.Find("ZhongZiPanel").transform.localPosition = new Vector3(-2083, 0, 0);
             GameObject.Find("YaoCaoIcon8").transform.localPosition = new Vector3(0, 180, 0);
 
         }
-        else if (tepmtiandiInex == 9)
+        else if (tempTiandiIndex == 9)
         {
             GameObject.Find("tiandi9TXT").GetComponent<Text>().text = tempZhongzi;
             GameObject.Find("ZhongZiPanel").transform.localPosition = new Vector3(-2083, 0, 0);
             GameObject.Find("YaoCaoIcon9").transform.localPosition = new Vector3(0, 180, 0);
 
         }
-        else if (tepmtiandiInex == 10)
+        else if (tempTiandiIndex == 10)
         {
             GameObject.Find("tiandi10TXT").GetComponent<Text>().text = tempZhongzi;
             GameObject.Find("ZhongZiPanel").transform.localPosition = new Vector3(-2083, 0, 0);
             GameObject.Find("YaoCaoIcon10").transform.localPosition = new Vector3(0, 180, 0);
 
         }
-        else if (tepmtiandiInex == 11)
+        else if (tempTiandiIndex == 11)
         {
             GameObject.Find("tiandi11TXT").GetComponent<Text>().text = tempZhongzi;
             GameObject.Find("ZhongZiPanel").transform.localPosition = new Vector3(-2083, 0, 0);
             GameObject.Find("YaoCaoIcon11").transform.localPosition = new Vector3(0, 180, 0);
 
         }
-        else if (tepmtiandiInex == 12)
+        else if (tempTiandiIndex == 12)
         {
             GameObject.Find("tiandi12TXT").GetComponent<Text>().text = tempZhongzi;
             GameObject.Find("ZhongZiPanel").transform.localPosition = new Vector3(-2083, 0, 0);
@@ -745,7 +744,7 @@ public class ZhongYaocao : MonoBehaviour
             cao21txt = "";
         }
 
-        StartCoroutine(dn(10f));
+        StartCoroutine(shoujiDone(10f));
     }
     public void saveZongCao()
     {
@@ -794,7 +793,7 @@ public class ZhongYaocao : MonoBehaviour
                                                              + "<color=#D2E2D3>" + "白头翁草库存：" + "</color>" + t21 + " 棵";
 
     }
-    IEnumerator dn(float t)
+    IEnumerator shoujiDone(float t)
     {
         yield return new WaitForSeconds(t);  
         GameObject.Find("shoujiCaoyao").GetComponent<Text>().text = "";
