@@ -5,8 +5,8 @@ using UnityEngine.UI;
 using DG.Tweening;
 public class KillShanzei : MonoBehaviour
 {
-    private int i;
-    private int j;
+    private int shanzeiAmount;
+    private int tempTotal;
     private int tempStudypoint;
     private int tempGold;
     private int randomGold;
@@ -14,14 +14,14 @@ public class KillShanzei : MonoBehaviour
     public void ShanzeiKill()
     {
         GameObject.Find("KillShanzei").GetComponent<Button>().enabled = false;
-        j = PlayerPrefs.GetInt("TShanzei");
-        j++;
-        PlayerPrefs.SetInt("TShanzei", j);
+        tempTotal = PlayerPrefs.GetInt("TShanzei");
+        tempTotal++;
+        PlayerPrefs.SetInt("TShanzei", tempTotal);
         StartCoroutine(wait(0.5f));
-        StartCoroutine(waitAgin(0.4f));
-        i ++;
-        GameObject.Find("TotalShanzei").GetComponent<Text>().text = "你使用<color=orange>【太祖长拳】</color>捶死了"+ i + "个山贼" + "\n你获得了"+"<color=green>"+ i + "点经验</color>";
-        PlayerPrefs.SetInt("ShanzeiAmount", i);
+        StartCoroutine(waitAgain(0.4f));
+        shanzeiAmount++;
+        GameObject.Find("TotalShanzei").GetComponent<Text>().text = "你使用<color=orange>【太祖长拳】</color>捶死了"+ shanzeiAmount + "个山贼" + "\n你获得了"+"<color=green>"+ shanzeiAmount + "点经验</color>";
+        PlayerPrefs.SetInt("ShanzeiAmount", shanzeiAmount);
         tempStudypoint = PlayerPrefs.GetInt("StudyPoint");
         tempStudypoint = tempStudypoint + 1;
         PlayerPrefs.SetInt("StudyPoint", tempStudypoint);
@@ -29,9 +29,9 @@ public class KillShanzei : MonoBehaviour
     }
     public void ShanzeiBossKill()
     {
-        j = PlayerPrefs.GetInt("TShanzeiBoss");
-        j++;
-        PlayerPrefs.SetInt("TShanzeiBoss", j);
+        tempTotal = PlayerPrefs.GetInt("TShanzeiBoss");
+        tempTotal++;
+        PlayerPrefs.SetInt("TShanzeiBoss", tempTotal);
         StartCoroutine(waitBossKilled(5f));
         StartCoroutine(waitKillProcess(5));
         StartCoroutine(waitbossfightPanel(5f));
@@ -50,7 +50,7 @@ public class KillShanzei : MonoBehaviour
     
     public void RestShanzei()
     {
-        i = 0;
+        shanzeiAmount = 0;
     }
     public void showChengJiu()
     {
@@ -69,7 +69,7 @@ public class KillShanzei : MonoBehaviour
     
 
     }
-    IEnumerator waitAgin(float t)
+    IEnumerator waitAgain(float t)
     {
         yield return new WaitForSeconds(t);
         GameObject.Find("ShanzeiNotice").GetComponent<Text>().text = "";
